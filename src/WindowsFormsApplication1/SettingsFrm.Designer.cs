@@ -283,6 +283,7 @@ namespace WindowsFormsApplication1
             this.Name = "settingsFrm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Settings";
+            this.Load += new System.EventHandler(this.settingsFrm_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

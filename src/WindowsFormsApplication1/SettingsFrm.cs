@@ -28,7 +28,7 @@ namespace WindowsFormsApplication1
         {
             InitializeComponent();
         }
-        private void settingsFrm_Load()
+        private void settingsFrm_Load(object sender, EventArgs e)
         {
             this.Icon = global::SnakedNetCheck.Properties.Resources.SDicon1;
             updateCalcs();

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using GalraBex.Properties;
+using SnakedNetCheck.Properties;
 using System.Drawing.Drawing2D;
 using System.IO;
 using System.Diagnostics;
