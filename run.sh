@@ -28,4 +28,22 @@ if [ ! -f "$config" ]; then
 </configuration>
 XML
 fi
-exec mono SnakedNetCheck.exe
+# The program's .config points the mail server setting at the SMTP stand-in on this machine.
+cat > SnakedNetCheck.exe.config <<'XML'
+<?xml version="1.0" encoding="utf-8"?>
+<configuration>
+  <configSections>
+    <sectionGroup name="applicationSettings" type="System.Configuration.ApplicationSettingsGroup, System, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089">
+      <section name="SnakedNetCheck.Properties.Settings" type="System.Configuration.ClientSettingsSection, System, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089" requirePermission="false" />
+    </sectionGroup>
+  </configSections>
+  <applicationSettings>
+    <SnakedNetCheck.Properties.Settings>
+      <setting name="smtpHost" serializeAs="String">
+        <value>localhost</value>
+      </setting>
+    </SnakedNetCheck.Properties.Settings>
+  </applicationSettings>
+</configuration>
+XML
+mono SnakedNetCheck.exe

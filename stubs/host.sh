@@ -8,3 +8,9 @@ mkdir -p /Windows/System32
 cp "$stubs/msdt" /Windows/System32/msdt.exe
 # The registry's HKCU Run key, which Windows always has and Mono's registry lacks.
 mkdir -p ~/.mono/registry/CurrentUser/software/microsoft/windows/currentversion/run
+# The SMTP stand-in for the mail provider on 127.0.0.1 port 587, stopped when the script ends.
+[ -d "$stubs/smtp/node_modules" ] || (cd "$stubs/smtp" && npm ci --silent)
+node "$stubs/smtp/server.js" 2>/dev/null &
+smtp=$!
+trap 'kill $smtp 2>/dev/null' EXIT
+for i in $(seq 50); do (: > /dev/tcp/127.0.0.1/587) 2>/dev/null && break; sleep 0.2; done

@@ -300,7 +300,7 @@ namespace WindowsFormsApplication1
 			SmtpClient client=new SmtpClient();
 			client.Credentials=new System.Net.NetworkCredential("SMTP_USERNAME","SMTP_PASSWORD");
 			client.Port=587;
-			client.Host="smtp.gmail.com";
+			client.Host=SnakedNetCheck.Properties.Settings.Default.smtpHost;
 			client.EnableSsl=true;
 			
 			MailMessage mail=new MailMessage();
@@ -341,7 +341,7 @@ namespace WindowsFormsApplication1
 			SmtpClient client=new SmtpClient();
 			client.Credentials=new System.Net.NetworkCredential("SMTP_USERNAME","SMTP_PASSWORD");
 			client.Port=587;
-			client.Host="smtp.gmail.com";
+			client.Host=SnakedNetCheck.Properties.Settings.Default.smtpHost;
 			client.EnableSsl=true;
 			
 			MailMessage mail=new MailMessage();

@@ -11,6 +11,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using SnakedNetCheck.Properties;
+using WindowsFormsApplication1;
 
 namespace SnakedNetCheck.Tests
 {
@@ -21,13 +22,13 @@ namespace SnakedNetCheck.Tests
     internal static class Host
     {
         public const string RunKey = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Run";
+        public static readonly string Stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs"));
         private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
 
         static Host()
         {
             // The stand-ins come first on PATH: this machine has a real shutdown.
-            string stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs"));
-            Environment.SetEnvironmentVariable("PATH", stubs + ":" + Environment.GetEnvironmentVariable("PATH"));
+            Environment.SetEnvironmentVariable("PATH", Stubs + ":" + Environment.GetEnvironmentVariable("PATH"));
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             var thread = new Thread(() => { foreach (Action action in work.GetConsumingEnumerable()) action(); });
             thread.IsBackground = true;
@@ -36,14 +37,16 @@ namespace SnakedNetCheck.Tests
         }
 
         /// <summary>
-        /// Settings at their defaults with the server at this machine, no log, no Run value and
-        /// no stand-in records.
+        /// Settings at their defaults but for the servers, at this machine, and a start that is
+        /// not the first; no log, no Run value and no stand-in records.
         /// </summary>
         public static void Fresh()
         {
             foreach (SettingsProperty property in Settings.Default.Properties)
                 Settings.Default[property.Name] = TypeDescriptor.GetConverter(property.PropertyType).ConvertFromInvariantString((string)property.DefaultValue);
             Settings.Default.serverAddress = "localhost";
+            Settings.Default["smtpHost"] = "localhost";
+            Settings.Default.setStartup = true;
             Settings.Default.Save();
             foreach (string file in new[] { "Log.txt", "shutdown.log", "shutdown.pending", "msdt.log" })
                 File.Delete(file);
@@ -77,7 +80,11 @@ namespace SnakedNetCheck.Tests
                         if (answer is DialogResult)
                             form.DialogResult = (DialogResult)answer;
                         else
-                            ((Action<Form>)answer)(form);
+                            form.BeginInvoke((Action)(() =>
+                            {
+                                try { ((Action<Form>)answer)(form); }
+                                catch (Exception failure) { error = failure; form.Close(); }
+                            }));
                     }
                 };
                 timer.Start();
@@ -95,6 +102,14 @@ namespace SnakedNetCheck.Tests
             return shown;
         }
 
+        /// <summary>The main window as Program opens it, loaded.</summary>
+        public static mainFrm Start()
+        {
+            var form = new mainFrm();
+            form.Show();
+            return form;
+        }
+
         /// <summary>Calls a private method of a form, such as a click handler.</summary>
         public static object Call(object target, string method, params object[] args)
         {
@@ -110,6 +125,16 @@ namespace SnakedNetCheck.Tests
         {
             Type type = target as Type ?? target.GetType();
             return (T)type.GetField(field, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).GetValue(target is Type ? null : target);
+        }
+
+        /// <summary>The folder where the SMTP stand-in writes the messages it receives, emptied.</summary>
+        public static string Mailbox()
+        {
+            string folder = Path.Combine(Stubs, "smtp", "mail");
+            Directory.CreateDirectory(folder);
+            foreach (string file in Directory.GetFiles(folder))
+                File.Delete(file);
+            return folder;
         }
 
         public static string Log()

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Microsoft.Win32;
 using SnakedNetCheck.Properties;
-using WindowsFormsApplication1;
 using Xunit;
 
 namespace SnakedNetCheck.Tests
@@ -13,11 +12,8 @@ namespace SnakedNetCheck.Tests
         public void FirstStartLogsShowsTheTipAndRegistersTheProgram()
         {
             Host.Fresh();
-            var shown = Host.Run(() =>
-            {
-                using (var form = new mainFrm())
-                    form.Show();
-            }, DialogResult.OK);
+            Settings.Default.setStartup = false;
+            var shown = Host.Run(() => Host.Start().Dispose(), DialogResult.OK);
 
             Assert.Contains("Application Executed.", Host.Log());
             Assert.StartsWith("Tip: \"GalraBex\" will be set to start with windows.", shown[0]);

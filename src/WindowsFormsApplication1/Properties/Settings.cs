@@ -87,5 +87,14 @@ namespace SnakedNetCheck.Properties
             get { return (string)this["sNum"]; }
             set { this["sNum"] = value; }
         }
+
+        /// <summary>
+        /// The mail server that feedback and bug reports go through, set in the program's .config.
+        /// </summary>
+        [ApplicationScopedSetting, DefaultSettingValue("smtp.gmail.com")]
+        public string smtpHost
+        {
+            get { return (string)this["smtpHost"]; }
+        }
     }
 }
