@@ -199,7 +199,7 @@ namespace WindowsFormsApplication1
         //Gets called when the app terminates
         private void exitBtn_Click(object sender, EventArgs e)
         {
-            applicationExit();
+            checkUnsavedActions();
         }
 
         private void aboutBtn_Click(object sender, EventArgs e)
@@ -379,8 +379,10 @@ namespace WindowsFormsApplication1
             }
             else
             {
-                this.ShowInTaskbar=false;
+                // Minimized before ShowInTaskbar recreates the handle: under Mono a window still
+                // in its normal state is mapped again after Hide.
                 this.WindowState = FormWindowState.Minimized;
+                this.ShowInTaskbar=false;
                 this.Hide();                
             }
         }
