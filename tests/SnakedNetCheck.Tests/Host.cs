@@ -38,7 +38,7 @@ namespace SnakedNetCheck.Tests
 
         /// <summary>
         /// Settings at their defaults but for the servers, at this machine, and a start that is
-        /// not the first; no log, no Run value and no stand-in records.
+        /// not the first; no failures counted, an empty log, no Run value and no stand-in records.
         /// </summary>
         public static void Fresh()
         {
@@ -48,7 +48,10 @@ namespace SnakedNetCheck.Tests
             Settings.Default["smtpHost"] = "localhost";
             Settings.Default.setStartup = true;
             Settings.Default.Save();
-            foreach (string file in new[] { "Log.txt", "shutdown.log", "shutdown.pending", "msdt.log" })
+            typeof(mainFrm).GetField("epicFailCounter_", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, 0);
+            typeof(mainFrm).GetField("secondaryCounter_", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, 0);
+            File.WriteAllText("Log.txt", "");
+            foreach (string file in new[] { "shutdown.log", "shutdown.pending", "msdt.log" })
                 File.Delete(file);
             Registry.CurrentUser.OpenSubKey(RunKey, true).DeleteValue("Snaked Net Check", false);
         }
@@ -139,7 +142,15 @@ namespace SnakedNetCheck.Tests
 
         public static string Log()
         {
-            return File.Exists("Log.txt") ? File.ReadAllText("Log.txt") : "";
+            return File.ReadAllText("Log.txt");
+        }
+
+        /// <summary>What a stand-in recorded in the working folder, once it holds text.</summary>
+        public static string Record(string file, string text)
+        {
+            for (int wait = 0; wait < 50 && !(File.Exists(file) && File.ReadAllText(file).Contains(text)); wait++)
+                Thread.Sleep(100);
+            return File.Exists(file) ? File.ReadAllText(file) : "";
         }
     }
 }

@@ -1,0 +1,63 @@
+using System.Windows.Forms;
+using SnakedNetCheck.Properties;
+using WindowsFormsApplication1;
+using Xunit;
+
+namespace SnakedNetCheck.Tests
+{
+    [Collection("forms")]
+    public class WindowTests
+    {
+        [Fact]
+        public void SilentStateHidesTheWindowAndTheTrayRestoresIt()
+        {
+            Host.Fresh();
+            Host.Run(() =>
+            {
+                using (var form = Host.Start())
+                {
+                    Host.Call(form, "silentStateBtn_Click");
+                    Assert.False(form.Visible);
+                    Host.Call(form, "hideRestoreToolStripMenuItem_Click");
+                    Assert.True(form.Visible);
+                    Assert.Equal(FormWindowState.Normal, form.WindowState);
+                    Host.Call(form, "hideRestoreToolStripMenuItem_Click");
+                    Assert.False(form.Visible);
+                }
+            });
+        }
+
+        [Fact]
+        public void TheTrayTogglesNotificationsAndShowsItOnHover()
+        {
+            Host.Fresh();
+            Host.Run(() =>
+            {
+                using (var form = Host.Start())
+                {
+                    var check = Host.Get<ToolStripMenuItem>(form, "menuBalloonCheck");
+                    Assert.True(check.Checked);
+                    Host.Call(form, "menuBalloonCheck_Click");
+                    Assert.False(Settings.Default.dispNotifications);
+                    Host.Call(form, "menuNotifications_MouseHover");
+                    Assert.False(check.Checked);
+                }
+            });
+        }
+
+        [Fact]
+        public void WebPagesThatCannotOpenLeaveTheProgramRunning()
+        {
+            Host.Fresh();
+            Host.Run(() =>
+            {
+                using (var form = Host.Start())
+                {
+                    Host.Call(form, "licenceBox_Click");
+                    Host.Call(form, "donateBtn_Click");
+                    Host.Call(Host.Get<multiFrm>(typeof(mainFrm), "logger"), "siteLink_LinkClicked", null, null);
+                }
+            });
+        }
+    }
+}
