@@ -13,4 +13,4 @@ mkdir -p ~/.mono/registry/CurrentUser/software/microsoft/windows/currentversion/
 node "$stubs/smtp/server.js" 2>/dev/null &
 smtp=$!
 trap 'kill $smtp 2>/dev/null' EXIT
-for i in $(seq 50); do (: > /dev/tcp/127.0.0.1/587) 2>/dev/null && break; sleep 0.2; done
+for i in $(seq 150); do (: > /dev/tcp/127.0.0.1/587) 2>/dev/null && break; sleep 0.2; done
