@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -8,27 +9,28 @@ namespace SnakedNetCheck.Tests
     [Collection("forms")]
     public class FeedbackTests
     {
-        private static Action<Form> send(string address, string notes)
+        /// <summary>Leave Feedback, then Send with the address and notes, and Back.</summary>
+        private static List<string> send(string address, string notes)
         {
-            return view =>
+            Host.Fresh();
+            return Host.Run(() =>
+            {
+                using (var form = Host.Start())
+                    Host.Call(form, "feedbackBtn_Click");
+            }, (Action<Form>)(view =>
             {
                 Host.Get<TextBox>(view, "mailBox").Text = address;
                 Host.Get<TextBox>(view, "multiBox").Text = notes;
                 Host.Call(view, "stateBtn_Click");
                 Host.Call(view, "backBtn_Click");
-            };
+            }), DialogResult.OK);
         }
 
         [Fact]
         public void SendMailsTheNotesToTheDeveloperAndLogsIt()
         {
-            Host.Fresh();
             string mailbox = Host.Mailbox();
-            var shown = Host.Run(() =>
-            {
-                using (var form = Host.Start())
-                    Host.Call(form, "feedbackBtn_Click");
-            }, send("user@example.com", "Works well."), DialogResult.OK);
+            var shown = send("user@example.com", "Works well.");
 
             Assert.Equal("Thank you for your feedback!: Message sent successfully!", shown[1]);
             string message = File.ReadAllText(Assert.Single(Directory.GetFiles(mailbox)));
@@ -42,13 +44,8 @@ namespace SnakedNetCheck.Tests
         [Fact]
         public void SendWithAMalformedAddressSendsNothing()
         {
-            Host.Fresh();
             string mailbox = Host.Mailbox();
-            var shown = Host.Run(() =>
-            {
-                using (var form = Host.Start())
-                    Host.Call(form, "feedbackBtn_Click");
-            }, send("not an address", "Notes."), DialogResult.OK);
+            var shown = send("not an address", "Notes.");
 
             Assert.Equal("Caution: Failure sending mail.", shown[1]);
             Assert.Empty(Directory.GetFiles(mailbox));
