@@ -3,7 +3,8 @@ using System.Configuration;
 namespace SnakedNetCheck.Properties
 {
     /// <summary>
-    /// The user's settings, saved between runs.
+    /// The program's settings: the user's, saved between runs, and the mail server, read from the
+    /// program's .config.
     /// </summary>
     internal sealed class Settings : ApplicationSettingsBase
     {
