@@ -96,12 +96,13 @@ namespace SnakedNetCheck.Tests
             {
                 using (var form = Host.Start())
                 {
+                    TextBox address = Host.Get<TextBox>(Host.Get<settingsFrm>(typeof(mainFrm), "settings"), "ipBox");
                     Host.Call(form, "tickActions");
                     Host.Call(form, "tickActions");
-                    Host.Get<TextBox>(Host.Get<settingsFrm>(typeof(mainFrm), "settings"), "ipBox").Text = "localhost";
+                    address.Text = "localhost";
                     Host.Call(form, "tickActions");
                     Assert.Equal("0", Host.Get<Label>(form, "failuresLbl").Text);
-                    Host.Get<TextBox>(Host.Get<settingsFrm>(typeof(mainFrm), "settings"), "ipBox").Text = "nosuchhost.invalid";
+                    address.Text = "nosuchhost.invalid";
                     Host.Call(form, "tickActions");
                 }
             });
