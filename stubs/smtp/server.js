@@ -10,12 +10,13 @@ const key = path.join(__dirname, 'localhost.key');
 const cert = path.join(__dirname, 'localhost.pem');
 const mail = path.join(__dirname, 'mail');
 
-// A certificate for localhost, made at the first start and put in Mono's trust store at each start,
-// as the store may be new. cert-sync names a trusted certificate by its subject, so each
-// certificate's subject holds the time it was made, and an older one is replaced, not kept.
+// A certificate for localhost, made at the first start and put in Mono's trust store at each
+// start, as the store may be new. cert-sync files a certificate under its subject, so each
+// subject holds the time it was made: a newer certificate never clashes with an older one.
 if (!fs.existsSync(cert)) {
     execFileSync('openssl', ['req', '-x509', '-newkey', 'rsa:2048', '-nodes', '-days', '3650',
-        '-subj', `/CN=localhost/O=SMTP stand-in ${Date.now()}`, '-addext', 'subjectAltName=DNS:localhost',
+        '-subj', `/CN=localhost/O=SMTP stand-in ${Date.now()}`,
+        '-addext', 'subjectAltName=DNS:localhost',
         '-keyout', key, '-out', cert], { stdio: 'ignore' });
 }
 execFileSync('cert-sync', ['--user', cert], { stdio: 'ignore' });
