@@ -28,6 +28,7 @@ namespace WindowsFormsApplication1
         private static settingsFrm settings = new settingsFrm();
         private static NotifyIcon trayIcon = new NotifyIcon();
         private bool settingsOpen = false;
+        private bool initialized = false;
         private System.Threading.Thread thread;
 
 
@@ -41,6 +42,10 @@ namespace WindowsFormsApplication1
 
         private void mainFrm_Load(object sender, EventArgs e)
         {
+            // Under Mono a change of ShowInTaskbar makes the window anew and raises Load again;
+            // on Windows it comes once, so the start runs once.
+            if (initialized) return;
+            initialized = true;
             initializeApplication();
         }
 

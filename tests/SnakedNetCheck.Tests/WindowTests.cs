@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using SnakedNetCheck.Properties;
 using WindowsFormsApplication1;
@@ -9,13 +10,17 @@ namespace SnakedNetCheck.Tests
     public class WindowTests
     {
         [Fact]
-        public void SilentStateHidesTheWindowAndTheTrayRestoresIt()
+        public void StartMinimizedSilentStateAndTheTrayHideAndRestoreOnly()
         {
             Host.Fresh();
+            Settings.Default.startVisible = false;
             Host.Run(() =>
             {
                 using (var form = Host.Start())
                 {
+                    Host.Call(form, "menuAutoCheck_Click");
+                    string log = Host.Log();
+                    Assert.Single(Regex.Matches(log, "Application Executed."));
                     Host.Call(form, "silentStateBtn_Click");
                     Assert.False(form.Visible);
                     Host.Call(form, "hideRestoreToolStripMenuItem_Click");
@@ -23,6 +28,9 @@ namespace SnakedNetCheck.Tests
                     Assert.Equal(FormWindowState.Normal, form.WindowState);
                     Host.Call(form, "hideRestoreToolStripMenuItem_Click");
                     Assert.False(form.Visible);
+                    Assert.Equal(log, Host.Log());
+                    Assert.False(Settings.Default.autoCheck);
+                    Assert.False(Host.Get<Timer>(form, "snakedTimer").Enabled);
                 }
             });
         }
