@@ -41,8 +41,8 @@ namespace CryptographerSpace
 				}
 				else
 				{
-					number=int.Parse(toConvert)/key;
-					decrypted=decrypted+char.ConvertFromUtf32((int)number);
+					number=decimal.Parse(toConvert)/key;
+					decrypted=decrypted+(char)Math.Round(number);
 					toConvert="";
 				}
 			}//ends for
@@ -91,13 +91,13 @@ namespace CryptographerSpace
 				{
 					try
 					{
-						number=int.Parse(toConvert)/key-key;
+						number=decimal.Parse(toConvert)/key-key;
 					}
 					catch(FormatException)
 					{
 						return "Error : Non decryptable sequence of characters.";
 					}
-					decrypted=decrypted+char.ConvertFromUtf32((int)number);
+					decrypted=decrypted+(char)Math.Round(number);
 					toConvert="";
 				}
 			}//ends for
