@@ -170,9 +170,9 @@ namespace WindowsFormsApplication1
         public void regStartup()                  //Registry entry - Start up
         {
             RegistryKey rk;
-            // The path is built from the current working directory, so the Run entry points at
-            // SnakedNetCheck.exe in whatever folder the process was started from.
-            String fileRef = Directory.GetCurrentDirectory();
+            // The path is built from the program's own folder, whatever folder the process was
+            // started from.
+            String fileRef = Application.StartupPath;
             fileRef += @"\SnakedNetCheck.exe";
             // Opens the per-user Run key for writing; a value under it makes Windows launch the
             // program at logon.
@@ -196,6 +196,7 @@ namespace WindowsFormsApplication1
                     exc = ae.ToString();
                 }
             }
+            rk.Close();
             Properties.Settings.Default.Save();
         }
         private void saveBtn_Click(object sender, EventArgs e)
@@ -240,7 +241,7 @@ namespace WindowsFormsApplication1
         }
         /// <summary>
         /// The check boxes are saved here as well, although their click handlers already save them
-        /// immediately.
+        /// immediately; the Run entry follows the saved auto-start value.
         /// </summary>
         public void setCurrents()
         {
@@ -250,6 +251,7 @@ namespace WindowsFormsApplication1
             Properties.Settings.Default.autoStart = this.autoStartCheck.Checked;
             Properties.Settings.Default.startVisible = !this.startMinimizedCheck.Checked;
             Properties.Settings.Default.Save();
+            regStartup();
             saveSwitch = false;
             checkSaveBtn();
         }
@@ -276,10 +278,11 @@ namespace WindowsFormsApplication1
         private void checkSaveBtn()
         {
             // && binds tighter than ||, so Save is disabled when the three text fields all match
-            // the stored settings, or whenever saveSwitch is false, whichever holds.
+            // the stored settings, whenever saveSwitch is false, or while the address is empty.
             if (Properties.Settings.Default.serverAddress == this.ipBox.Text
                 && Properties.Settings.Default.pNum == this.primaryBox.Text
-                && Properties.Settings.Default.sNum == this.secondaryBox.Text || saveSwitch == false)
+                && Properties.Settings.Default.sNum == this.secondaryBox.Text || saveSwitch == false
+                || this.ipBox.Text == String.Empty)
             {
                 this.saveBtn.Enabled = false;
             }

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using SnakedNetCheck.Properties;
@@ -153,14 +154,21 @@ namespace SnakedNetCheck.Tests
                 Host.Call(settings, "autoStartCheck_Click");
                 Assert.False(Settings.Default.autoStart);
                 Assert.Null(run.GetValue("Snaked Net Check"));
-                Host.Call(settings, "autoStartCheck_Click");
+                Directory.SetCurrentDirectory(Path.GetTempPath());
+                try { Host.Call(settings, "autoStartCheck_Click"); }
+                finally { Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory); }
                 Assert.True(box<CheckBox>("autoStartCheck").Checked);
-                Assert.EndsWith(@"\SnakedNetCheck.exe", (string)run.GetValue("Snaked Net Check"));
+                Assert.Equal(Application.StartupPath + @"\SnakedNetCheck.exe", run.GetValue("Snaked Net Check"));
                 Host.Call(settings, "startMinimizedCheck_Click");
                 Assert.False(Settings.Default.startVisible);
                 Host.Call(settings, "notificationsCheck_Click");
                 Assert.False(Settings.Default.dispNotifications);
-            });
+                Host.Call(settings, "autoStartCheck_Click");
+                Host.Call(settings, "defaultsBtn_Click");
+                Host.Call(settings, "saveBtn_Click");
+                Assert.True(Settings.Default.autoStart);
+                Assert.NotNull(run.GetValue("Snaked Net Check"));
+            }, DialogResult.No);
         }
     }
 }
