@@ -24,6 +24,7 @@ namespace WindowsFormsApplication1
         private static string errorCase = "ok";
         private static string tempStr = "";
         private static string exc = "";
+        private static readonly object logLock = new object();
         private static multiFrm logger = new multiFrm();
         private static settingsFrm settings = new settingsFrm();
         private static NotifyIcon trayIcon = new NotifyIcon();
@@ -60,30 +61,33 @@ namespace WindowsFormsApplication1
             logFile.WriteLine(DateTime.Now + " Log cleared!");
             logFile.Close();
         }
-        //writes to log function
+        //writes to log function; one call at a time, as ticks log from their own thread.
         public void log(string text)
         {
-            System.IO.TextReader logFile;
-            try
+            lock (logLock)
             {
-                //reads past logs and dumps them on a new string-
-                logFile = new System.IO.StreamReader("Log.txt");
-                // The whole file is read and written back on every call, so each log entry costs
-                // time in proportion to the log's size.
-                previouslogs = logFile.ReadToEnd();
-                logFile.Close();
+                System.IO.TextReader logFile;
+                try
+                {
+                    //reads past logs and dumps them on a new string-
+                    logFile = new System.IO.StreamReader("Log.txt");
+                    // The whole file is read and written back on every call, so each log entry
+                    // costs time in proportion to the log's size.
+                    previouslogs = logFile.ReadToEnd();
+                    logFile.Close();
 
 
+                }
+                catch(FileNotFoundException e1)
+                {
+                    exc = e1.ToString();                
+                }
+
+                System.IO.TextWriter logFile2 = new System.IO.StreamWriter("Log.txt");
+                //writes the events
+                logFile2.WriteLine(previouslogs + "\n" + DateTime.Now + " " + text);
+                logFile2.Close();
             }
-            catch(FileNotFoundException e1)
-            {
-                exc = e1.ToString();                
-            }
-
-            System.IO.TextWriter logFile2 = new System.IO.StreamWriter("Log.txt");
-            //writes the events
-            logFile2.WriteLine(previouslogs + "\n" + DateTime.Now + " " + text);
-            logFile2.Close();
         }
         //Manually check connection btn, calls the funct-
         private void manuallyBtn_Click(object sender, EventArgs e)
@@ -137,8 +141,17 @@ namespace WindowsFormsApplication1
             if (MessageBox.Show("Would you like to cancel the restart?", "Caution : PC is about to restart.", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 Process.Start("shutdown", "/a");
-                snakedTimer.Enabled = true;
+                onFormThread(() => snakedTimer.Enabled = true);
             }
+        }
+        //runs a change of a control or of the timer on the form's thread: ticks run on another,
+        //where a timer never fires and a control must not be changed.
+        private void onFormThread(Action change)
+        {
+            if (InvokeRequired)
+                Invoke(change);
+            else
+                change();
         }
         //repairs connection.
         private void repairConnection()
@@ -196,6 +209,10 @@ namespace WindowsFormsApplication1
                 exc = e2.ToString();
                 errorCase="Unknown host.";
                 return false;
+            }
+            finally
+            {
+                ping.Dispose();
             }
         }
         #endregion
@@ -405,7 +422,9 @@ namespace WindowsFormsApplication1
 
         private void mainFrm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            checkUnsavedActions();
+            // A window closed by applicationExit's Application.Exit has been through the question.
+            if (e.CloseReason != CloseReason.ApplicationExitCall)
+                checkUnsavedActions();
         }
 
         #endregion
@@ -543,7 +562,7 @@ namespace WindowsFormsApplication1
             {
                 //reset the fail counter 
                 epicFailCounter_ = 0;
-                failuresLbl.Text = epicFailCounter_.ToString();
+                onFormThread(() => failuresLbl.Text = epicFailCounter_.ToString());
                 secondaryCounter_ = 0;
             }
             //if no connection is found
@@ -555,7 +574,7 @@ namespace WindowsFormsApplication1
 
                     //reset the counters
                     epicFailCounter_ = 0;
-                    failuresLbl.Text = epicFailCounter_.ToString();
+                    onFormThread(() => failuresLbl.Text = epicFailCounter_.ToString());
                     secondaryCounter_ = 0;
 
                     //execute the secondary action
@@ -571,7 +590,7 @@ namespace WindowsFormsApplication1
                         epicFailCounter_ = 0;
                         // The label is cleared here but nothing is logged for this failure; only
                         // the action message is written.
-                        failuresLbl.Text = epicFailCounter_.ToString();
+                        onFormThread(() => failuresLbl.Text = epicFailCounter_.ToString());
                         // Only a primary action raises this counter, so s counts primary actions,
                         // not single failures.
                         secondaryCounter_++;
@@ -584,7 +603,7 @@ namespace WindowsFormsApplication1
                     {
                         //and display the new number
                         epicFailCounter_++;
-                        failuresLbl.Text = epicFailCounter_.ToString();
+                        onFormThread(() => failuresLbl.Text = epicFailCounter_.ToString());
 
                         //register failure to the log...
                         tempStr = ("Connection failed: " + epicFailCounter_.ToString() + " times. Reason : " + errorCase);
@@ -608,11 +627,12 @@ namespace WindowsFormsApplication1
         private void snakedTimer_Tick(object sender, EventArgs e)
         {
             // Runs on a new thread each tick, so a slow ping or DNS lookup does not freeze the UI.
-            // If a check outlasts the 30000 ms interval, the next tick starts another thread over
-            // the same static counters.
+            // A tick that comes while the last check still runs is skipped, so only one thread at
+            // a time changes the static counters.
+            if (thread != null && thread.IsAlive) return;
             thread = new System.Threading.Thread(tickActions);
-            // Turns off the cross-thread check for all controls, because tickActions writes
-            // failuresLbl.Text from the worker thread.
+            // Turns off the cross-thread check for all controls, because tickActions reads the
+            // settings' boxes from the worker thread.
             Control.CheckForIllegalCrossThreadCalls = false; 
             thread.Start();
         }

@@ -172,6 +172,7 @@ namespace WindowsFormsApplication1
 		
 		private void loadFile(string filename)
 		{
+			previouslogs="";
 			try
 			{
 				System.IO.TextReader myFile=new System.IO.StreamReader(filename);

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using SnakedNetCheck.Properties;
 using WindowsFormsApplication1;
 using Xunit;
@@ -86,6 +88,39 @@ namespace SnakedNetCheck.Tests
                 Assert.Equal("shutdown /r /t 60\nshutdown /a\n", Host.Record("shutdown.log", "/a"));
                 Assert.False(File.Exists("shutdown.pending"));
             }
+        }
+
+        [Fact]
+        public void ATickWhileACheckRunsIsSkippedAndACancelledRestartLeavesTheTimerTicking()
+        {
+            deadServer("0", "3");
+            Settings.Default.actions = 21;
+            int ticks = 0;
+            var shown = Host.Run(() =>
+            {
+                using (var form = Host.Start())
+                {
+                    Timer timer = Host.Get<Timer>(form, "snakedTimer");
+                    timer.Interval = 100;
+                    Host.Call(form, "snakedTimer_Tick");
+                    Host.Call(form, "snakedTimer_Tick");
+                    while (Host.Get<Thread>(form, "thread").IsAlive)
+                        Application.DoEvents();
+                    Host.Get<TextBox>(Host.Get<settingsFrm>(typeof(mainFrm), "settings"), "ipBox").Text = "localhost";
+                    timer.Tick += (sender, e) => ticks++;
+                    for (int wait = 0; wait < 100 && ticks == 0; wait++)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(20);
+                    }
+                    timer.Enabled = false;
+                    while (Host.Get<Thread>(form, "thread").IsAlive)
+                        Application.DoEvents();
+                }
+            }, DialogResult.Yes);
+
+            Assert.Equal("Caution : PC is about to restart.: Would you like to cancel the restart?", Assert.Single(shown));
+            Assert.True(ticks > 0);
         }
 
         [Fact]
