@@ -19,13 +19,13 @@ namespace WindowsFormsApplication1
             this.ipLbl = new System.Windows.Forms.Label();
             this.ipBox = new System.Windows.Forms.TextBox();
             this.primaryLbl = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
-            this.label2 = new System.Windows.Forms.Label();
+            this.secondaryLbl = new System.Windows.Forms.Label();
+            this.retriesHelpLbl = new System.Windows.Forms.Label();
             this.title2Lbl = new System.Windows.Forms.Label();
             this.pCalcLbl = new System.Windows.Forms.Label();
             this.sCalcLbl = new System.Windows.Forms.Label();
             this.returnBtn = new System.Windows.Forms.Button();
-            this.resetBtn = new System.Windows.Forms.Button();
+            this.defaultsBtn = new System.Windows.Forms.Button();
             this.saveBtn = new System.Windows.Forms.Button();
             this.primaryBox = new System.Windows.Forms.MaskedTextBox();
             this.secondaryBox = new System.Windows.Forms.MaskedTextBox();
@@ -74,22 +74,22 @@ namespace WindowsFormsApplication1
             this.primaryLbl.TabIndex = 3;
             this.primaryLbl.Text = "Primary Action - Number of retries :";
             // 
-            // label1
+            // secondaryLbl
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(12, 331);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(234, 17);
-            this.label1.TabIndex = 5;
-            this.label1.Text = "Secondary Action - Number of retries :";
+            this.secondaryLbl.AutoSize = true;
+            this.secondaryLbl.Location = new System.Drawing.Point(12, 331);
+            this.secondaryLbl.Name = "secondaryLbl";
+            this.secondaryLbl.Size = new System.Drawing.Size(234, 17);
+            this.secondaryLbl.TabIndex = 5;
+            this.secondaryLbl.Text = "Secondary Action - Number of retries :";
             // 
-            // label2
+            // retriesHelpLbl
             // 
-            this.label2.Location = new System.Drawing.Point(12, 228);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(629, 37);
-            this.label2.TabIndex = 7;
-            this.label2.Text = "Specify the number of the times the application will try to ping to the server above, before executing the following actions :";
+            this.retriesHelpLbl.Location = new System.Drawing.Point(12, 228);
+            this.retriesHelpLbl.Name = "retriesHelpLbl";
+            this.retriesHelpLbl.Size = new System.Drawing.Size(629, 37);
+            this.retriesHelpLbl.TabIndex = 7;
+            this.retriesHelpLbl.Text = "Specify the number of the times the application will try to ping to the server above, before executing the following actions :";
             // 
             // title2Lbl
             // 
@@ -129,15 +129,15 @@ namespace WindowsFormsApplication1
             this.returnBtn.UseVisualStyleBackColor = true;
             this.returnBtn.Click += new System.EventHandler(this.returnBtn_Click);
             // 
-            // resetBtn
+            // defaultsBtn
             // 
-            this.resetBtn.Location = new System.Drawing.Point(322, 369);
-            this.resetBtn.Name = "resetBtn";
-            this.resetBtn.Size = new System.Drawing.Size(149, 35);
-            this.resetBtn.TabIndex = 12;
-            this.resetBtn.Text = "&Defaults";
-            this.resetBtn.UseVisualStyleBackColor = true;
-            this.resetBtn.Click += new System.EventHandler(this.defaultsBtn_Click);
+            this.defaultsBtn.Location = new System.Drawing.Point(322, 369);
+            this.defaultsBtn.Name = "defaultsBtn";
+            this.defaultsBtn.Size = new System.Drawing.Size(149, 35);
+            this.defaultsBtn.TabIndex = 12;
+            this.defaultsBtn.Text = "&Defaults";
+            this.defaultsBtn.UseVisualStyleBackColor = true;
+            this.defaultsBtn.Click += new System.EventHandler(this.defaultsBtn_Click);
             // 
             // saveBtn
             // 
@@ -265,13 +265,13 @@ namespace WindowsFormsApplication1
             this.Controls.Add(this.secondaryBox);
             this.Controls.Add(this.primaryBox);
             this.Controls.Add(this.saveBtn);
-            this.Controls.Add(this.resetBtn);
+            this.Controls.Add(this.defaultsBtn);
             this.Controls.Add(this.returnBtn);
             this.Controls.Add(this.sCalcLbl);
             this.Controls.Add(this.pCalcLbl);
             this.Controls.Add(this.title2Lbl);
-            this.Controls.Add(this.label2);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.retriesHelpLbl);
+            this.Controls.Add(this.secondaryLbl);
             this.Controls.Add(this.primaryLbl);
             this.Controls.Add(this.ipBox);
             this.Controls.Add(this.ipLbl);
@@ -292,13 +292,13 @@ namespace WindowsFormsApplication1
         private System.Windows.Forms.Label ipLbl;
         private System.Windows.Forms.TextBox ipBox;
         private System.Windows.Forms.Label primaryLbl;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label secondaryLbl;
+        private System.Windows.Forms.Label retriesHelpLbl;
         private System.Windows.Forms.Label title2Lbl;
         private System.Windows.Forms.Label pCalcLbl;
         private System.Windows.Forms.Label sCalcLbl;
         private System.Windows.Forms.Button returnBtn;
-        private System.Windows.Forms.Button resetBtn;
+        private System.Windows.Forms.Button defaultsBtn;
         private System.Windows.Forms.Button saveBtn;
         private System.Windows.Forms.MaskedTextBox primaryBox;
         private System.Windows.Forms.MaskedTextBox secondaryBox;

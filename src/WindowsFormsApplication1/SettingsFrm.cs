@@ -202,9 +202,9 @@ namespace WindowsFormsApplication1
         private void saveBtn_Click(object sender, EventArgs e)
         {
             bool  saveBool = true;
-            DialogResult serverData = MessageBox.Show("Would you like to test if the server is currently reachable?\n(This will prevent the server from being saved if it's unreachable)",
+            DialogResult testAnswer = MessageBox.Show("Would you like to test if the server is currently reachable?\n(This will prevent the server from being saved if it's unreachable)",
                 "Optional Server Check :", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            if (serverData == DialogResult.Yes)
+            if (testAnswer == DialogResult.Yes)
             {
                 // Only runs when the user asks for the check; without it, saveBool stays true and
                 // the address is saved untested.
@@ -218,13 +218,13 @@ namespace WindowsFormsApplication1
             }
             else
             {
-                DialogResult dataServer = MessageBox.Show("The server name you specified could not be reached.\n\n"
+                DialogResult saveRestAnswer = MessageBox.Show("The server name you specified could not be reached.\n\n"
                     + "Resolve :\n\n1. Make sure you typed it correctly.\n    Copy paste it in your browser to check it up.\n"
                     + "2. Make sure you have an active connection to the internet first."
                     + "\n\nThe server change will not be saved.\nDo you still want to save the rest of the changes?",
                     "Caution!", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
-                if (dataServer == DialogResult.Yes)
+                if (saveRestAnswer == DialogResult.Yes)
                 {
                     // Puts the stored address back in the box before saving, so only the retry
                     // counts and check boxes are written.

@@ -319,7 +319,7 @@ namespace WindowsFormsApplication1
             this.menuAutoCheckConnection,
             this.menuNotifications,
             this.menuExit});
-            this.trayMenu.Name = "contextMenuStrip1";
+            this.trayMenu.Name = "trayMenu";
             this.trayMenu.Size = new System.Drawing.Size(225, 136);
             // 
             // menuHideRestore
@@ -341,7 +341,7 @@ namespace WindowsFormsApplication1
             this.menuManualCheck.Name = "menuManualCheck";
             this.menuManualCheck.Size = new System.Drawing.Size(224, 22);
             this.menuManualCheck.Text = "Manually Check Connection";
-            this.menuManualCheck.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
+            this.menuManualCheck.Click += new System.EventHandler(this.menuManualCheck_Click);
             // 
             // menuAutoCheckConnection
             // 
@@ -379,7 +379,7 @@ namespace WindowsFormsApplication1
             this.menuExit.Name = "menuExit";
             this.menuExit.Size = new System.Drawing.Size(224, 22);
             this.menuExit.Text = "Exit";
-            this.menuExit.Click += new System.EventHandler(this.exitToolStripMenuItem1_Click);
+            this.menuExit.Click += new System.EventHandler(this.menuExit_Click);
             // 
             // donateBtn
             // 

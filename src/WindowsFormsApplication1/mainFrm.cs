@@ -305,14 +305,14 @@ namespace WindowsFormsApplication1
             autoCheckAction();
         }
         //Tray>>Exit
-        private void exitToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void menuExit_Click(object sender, EventArgs e)
         {
             checkUnsavedActions();
         }
         //Tray>>Manual check
-        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        private void menuManualCheck_Click(object sender, EventArgs e)
         {
-            //Simply calls the manualCheck() in a fucked up way.
+            //Simply calls the manualCheck().
             manualCheck();
         }
         //Manual check connection left me with no choice than to do this...
@@ -321,7 +321,7 @@ namespace WindowsFormsApplication1
         private void manualCheck()
         {
             bool stat;
-            DialogResult style=DialogResult;
+            DialogResult answer;
 
             //Stop the timer to avoid exceptions.
             autoCheckSet(false);
@@ -341,21 +341,21 @@ namespace WindowsFormsApplication1
             if (stat != true)
             {
                     //Inform the user that the connection is unactive.
-                    style = MessageBox.Show("There was an error connecting to the server." + "\n\n" + 
+                    answer = MessageBox.Show("There was an error connecting to the server." + "\n\n" + 
                         "Press:" + "\n" + 
                         "Yes .......... to repair connection," + "\n"+
                         "No ........... to change settings," + "\n" + 
                         "Cancel .... to reactivate \"Auto-Check\".", "Caution!", 
                         MessageBoxButtons.YesNoCancel , MessageBoxIcon.Question);
                 //if user select yes we call the repair connection. -
-                    if (style == DialogResult.Yes)
+                    if (answer == DialogResult.Yes)
                     {
                         log("Manually repairing connection.");
                         repairConnection();
 
                     }
                     //otherwise we check if he clicks No to change the settings.
-                    else if (style == DialogResult.No)
+                    else if (answer == DialogResult.No)
                         changeSettings();
                     else
                     {
@@ -749,16 +749,16 @@ namespace WindowsFormsApplication1
         private void checkUnsavedActions()
         {
             string actChangeTracker = getActions();
-            DialogResult dsl;
+            DialogResult answer;
 
                 // Compares the radio selection against the saved code to find unsaved choices
                 // before exiting.
                 if (actChangeTracker != Settings.Default.actions.ToString())
                 {
-                    dsl = MessageBox.Show("Actions selection has not been saved yet." +
+                    answer = MessageBox.Show("Actions selection has not been saved yet." +
                         "\n" + "Would you like to save them now?", "Application is being terminated...", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
-                    if (dsl == DialogResult.Yes)
+                    if (answer == DialogResult.Yes)
                    
                     {
                        saveActions();
