@@ -23,14 +23,6 @@ namespace CryptographerSpace
 		{
 			string decrypted="";
 			string toConvert="";
-			int count=0;
-			//number of characters to be decrypted
-			for (int i=0;i<source.Length;i++)
-			{
-				if (source[i]==' ')
-					count++;
-			}
-			decimal []temp=new decimal[count];
 			//decryption starts...
 			decimal number=0;
 			for (int i=0;i<source.Length;i++)
@@ -71,14 +63,6 @@ namespace CryptographerSpace
 		{
 			string decrypted="";
 			string toConvert="";
-			int count=0;
-			//number of characters to be decrypted
-			for (int i=0;i<source.Length;i++)
-			{
-				if (source[i]==' ')
-					count++;
-			}
-			decimal []temp=new decimal[count];
 			//decryption starts...
 			decimal number=0;
 			for (int i=0;i<source.Length;i++)

@@ -169,9 +169,7 @@ namespace WindowsFormsApplication1
 
                 IPAddress myIp;
                 // A literal IP skips DNS; any other text goes to Dns.GetHostEntry.
-                bool x = IPAddress.TryParse(address, out myIp);
-
-                if (!x)
+                if (!IPAddress.TryParse(address, out myIp))
                 {
                     IPHostEntry host;
                     host = Dns.GetHostEntry(address);
@@ -268,9 +266,6 @@ namespace WindowsFormsApplication1
         //TestBtn. (settings Btn wrapper)
         public bool testAddress(string addressToTest)
         {
-            //Saves old address.
-            string saveAux = address;
-
             //Checks connection using user inputs.
             address = settings.getAddress();
             checkNet();
